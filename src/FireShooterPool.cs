@@ -1,0 +1,65 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Fireball pool that tracks the player's height and fires whenever a fireball is free.
+/// </summary>
+public class FireShooterPool : MonoBehaviour {
+	GameObject[] proyectiles;
+	public Transform Player;
+	public int numberOfProyectilesToCreate;
+	public bool shot = false;
+	static FireShooterPool myInstance;
+
+	public static FireShooterPool Instance {
+		get{
+			if(myInstance == null)
+			{
+				myInstance = FindObjectOfType(typeof(FireShooterPool)) as FireShooterPool;
+			}
+			
+			return myInstance;
+		}
+	}
+	
+	private void InstantiateProyectiles(){
+		for (int i = 0; i < numberOfProyectilesToCreate; i++) {
+			// Uses the boss fireball prefab, distinct from the lizard's FireBall.
+			proyectiles[i] = Instantiate(Resources.Load ("Prefabs/Boss/FireOrb/FireBall")) as GameObject;
+		}
+	}	
+	
+	// Use this for initialization
+	void Start () {
+		proyectiles = new GameObject[numberOfProyectilesToCreate];
+		InstantiateProyectiles ();
+		Vector3 pos = transform.position;
+		// Aligns the spawn point with the player's y before any shot.
+		pos.y = Player.position.y;
+		transform.position = pos;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		Vector3 pos = transform.position;
+		pos.y = Player.position.y;
+		transform.position = pos;
+		// Fires every frame a slot is free, so the fire rate depends on the fireballs' lifetime
+		// and pool size.
+		ActivateProyectiles ();
+		StartCoroutine(WaitSeconds());
+	}
+	private void ActivateProyectiles(){
+		for (int i = 0; i < numberOfProyectilesToCreate; i++) {
+			if (proyectiles[i].activeInHierarchy == false){
+				proyectiles[i].SetActive(true);
+				proyectiles[i].transform.position = transform.position;
+				// Only repositions; speed and lifetime are left to the fireball's own script.
+				return;
+			}
+		}
+	}
+	IEnumerator WaitSeconds() {
+		yield return new WaitForSeconds (5.0f);
+	}
+}

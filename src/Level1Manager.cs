@@ -1,0 +1,66 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Shows the first-time or the repeat completion screen once when levelComplete is set.
+/// </summary>
+public class Level1Manager : MonoBehaviour {
+
+	private static Level1Manager myInstance;
+	public static Level1Manager Instance
+	{ 
+		get
+		{
+			if(myInstance == null)
+				myInstance = FindObjectOfType(typeof(Level1Manager)) as Level1Manager;
+			return myInstance;
+		}
+	}
+	
+	public bool levelComplete;
+	
+	public GameObject FirstTime;
+	public GameObject LevelCompleteOption;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		// Both checks use the same saved flag, and the coroutine clears levelComplete before the
+		// next check, so only one screen shows.
+		if(levelComplete && !PlayerPrefsX.GetBool("Level1Completed"))
+		{
+			StartCoroutine(Level1CompleteFirstTime());
+		}
+		
+		if(levelComplete && PlayerPrefsX.GetBool("Level1Completed"))
+		{
+			StartCoroutine(Level1Complete());
+		}
+	}
+	
+	/// <summary>
+	/// The body runs right away inside StartCoroutine, so levelComplete is false before the second
+	/// check runs.
+	/// </summary>
+	IEnumerator Level1CompleteFirstTime()
+	{
+		levelComplete = false;
+		// Written to Memory, not to the saved key here; the repeat screen needs Level1Completed in
+		// PlayerPrefsX.
+		Memory.Instance.Level1Completed = true;
+		FirstTime.SetActive(true);
+		yield return null;
+	}
+
+	IEnumerator Level1Complete()
+	{
+		levelComplete = false;
+		LevelCompleteOption.SetActive(true);
+		yield return null;
+	}
+}

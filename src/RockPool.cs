@@ -1,0 +1,67 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Pool of lizard attacks that fires from the player's height.
+/// </summary>
+public class RockPool : MonoBehaviour {
+	private GameObject[] proyectiles;
+	public Transform Player;
+	public int numberOfProyectilesToCreate;
+	public bool shot;
+	
+	static private RockPool myInstance;
+	static public RockPool Instance{
+		get{ //if we ask for the instance then we get the instance
+			
+			if(myInstance == null)
+				myInstance = FindObjectOfType(typeof(RockPool)) as RockPool;
+			return myInstance;
+			
+		}
+		
+	}
+	void InstantiateProyectiles(){
+		for (int i=0; i<numberOfProyectilesToCreate; i++) {
+			proyectiles [i] = Instantiate (Resources.Load ("Lizard's Party/Prefabs/LizardAttack/LizardAttack")) as GameObject; //load element from resources into array
+		}
+	}
+	// Use this for initialization
+	void Start () {
+		proyectiles = new GameObject[numberOfProyectilesToCreate];
+		InstantiateProyectiles ();
+		Vector3 temp = transform.position;
+		// Matching the player's y makes each attack start level with the player.
+		temp.y = Player.position.y; //The key to make the attack aim at the Player
+		transform.position = temp;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		Vector3 temp = transform.position;
+		temp.y = Player.position.y; //The key to make the attack aim at the Player
+		transform.position = temp;
+		// Tries to fire every frame; the active count is capped only by pool size, so spacing
+		// depends on each attack's lifetime.
+		ActivateProyectiles ();
+		// The coroutine waits on its own; Update does not wait for it, so it sets no delay between
+		// shots.
+		StartCoroutine (WaitSeconds ());
+	}
+	
+	private void ActivateProyectiles(){
+		for (int i=0; i<numberOfProyectilesToCreate; i++) {
+			if (!proyectiles [i].activeInHierarchy) {
+				proyectiles [i].SetActive (true);
+				// Position is set after SetActive, so the attack appears at the pool's aimed
+				// position.
+				proyectiles [i].transform.position = transform.position; //takes the position and make it in the player position
+				return;
+			}
+		}
+	}
+	
+	IEnumerator WaitSeconds(){
+		yield return new WaitForSeconds (5);
+	}
+}
