@@ -51,7 +51,7 @@ public class SongManager : MonoBehaviour {
 			// selected skin.
 			if(!PlayerPrefsX.GetBool("StartedGameFirstTime"))
 				{
-					PlayerPrefsX.SetBool("AutoTry", true);
+					PlayerPrefsX.SetBool("AutoRetry", true);
 					PlayerPrefsX.SetBool("ClassicSelected", true);
 					PlayerPrefsX.SetBool("StartedGameFirstTime", true);
 				}

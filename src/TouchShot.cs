@@ -80,22 +80,22 @@ public class TouchShot : MonoBehaviour
 			GoldenMoustacheShooterPool.Instance.shot = true;
 		}
 		
-		if(PlayerPrefsX.GetBool("PrincessSelected") && !Memory.Instance.GoldenGentlemanUnlocked)
+		if(PlayerPrefsX.GetBool("PrincessSelected") && !Memory.Instance.GoldenPrincessUnlocked)
 		{
 			WandShooterPool.Instance.shot = true;
 		}
 		
-		if(PlayerPrefsX.GetBool("PrincessSelected") && Memory.Instance.GoldenGentlemanUnlocked)
+		if(PlayerPrefsX.GetBool("PrincessSelected") && Memory.Instance.GoldenPrincessUnlocked)
 		{
 			GoldenWandShooterPool.Instance.shot = true;
 		}
 		
-		if(PlayerPrefsX.GetBool("RoostedSelected") && !Memory.Instance.GoldenGentlemanUnlocked)
+		if(PlayerPrefsX.GetBool("RoostedSelected") && !Memory.Instance.GoldenRoostedUnlocked)
 		{
 			LegShooterPool.Instance.shot = true;
 		}
 		
-		if(PlayerPrefsX.GetBool("RoostedSelected") && Memory.Instance.GoldenGentlemanUnlocked)
+		if(PlayerPrefsX.GetBool("RoostedSelected") && Memory.Instance.GoldenRoostedUnlocked)
 		{
 			GoldenLegShooterPool.Instance.shot = true;
 		}
