@@ -177,9 +177,9 @@ public static partial class Scenes
 		Prefab("Prefabs/Proyectiles/RockDrop", "Destroy", typeof(RollingRockAttack)).GetComponent<RollingRockAttack>().attackVelocity = new Vector3(0, -6, 0);
 		Prefab("Prefabs/Boss/Wolf/Proyectiles/Wolf Attack", "Wolf", typeof(WolfAttack)).GetComponent<WolfAttack>().attackVelocity = new Vector3(-5, -10, 0);
 		Prefab("Prefabs/Boss/Lizard/Pool/MovingLizard", "Lizard", typeof(LizardLife), typeof(Animator), typeof(AudioSource), typeof(RollingRockAttack)).GetComponent<RollingRockAttack>().attackVelocity = new Vector3(-4, 0, 0);
-		Prefab("Lizard's Party/Prefabs/LizardAttack/LizardAttack", "Lizard", typeof(RollingRockAttack)).GetComponent<RollingRockAttack>().attackVelocity = new Vector3(-5, 0, 0);
-		Prefab("Prefabs/Boss/FireOrb/FireBall", "FlameOrb", typeof(RollingRockAttack)).GetComponent<RollingRockAttack>().attackVelocity = new Vector3(-5, 0, 0);
-		Prefab("Prefabs/Boss/FireOrb/Gravity", "FlameOrb", typeof(GravityAttack)).GetComponent<GravityAttack>().attackVelocity = new Vector3(-0.5f, 0, 0);
+		Prefab("Lizard's Party/Prefabs/LizardAttack/LizardAttack", "Lizard", typeof(RollingRockAttack)).GetComponent<RollingRockAttack>().attackVelocity = new Vector3(-5, -10, 0);
+		Prefab("Prefabs/Boss/FireOrb/FireBall", "FlameOrb", typeof(RollingRockAttack)).GetComponent<RollingRockAttack>().attackVelocity = new Vector3(-5, -10, 0);
+		Prefab("Prefabs/Boss/FireOrb/Gravity", "FlameOrb", typeof(GravityAttack)).GetComponent<GravityAttack>().attackVelocity = new Vector3(-1, 1, 0);
 	}
 
 	// Made away from the course, and taken out of the scene for Resources.Load.
