@@ -76,7 +76,7 @@ namespace UnityEngine
 			return go;
 		}
 
-		// Destroyed at the end of the frame.
+		// A game object is destroyed at the end of the frame.
 		public static void Destroy(Object obj)
 		{
 			Host.destroyQueue.Add(obj);
@@ -156,7 +156,7 @@ namespace UnityEngine
 
 	public class Component : Object
 	{
-		[NonSerialized] internal GameObject myGameObject;
+		GameObject myGameObject;
 
 		public GameObject gameObject { get { return myGameObject; } internal set { myGameObject = value; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
