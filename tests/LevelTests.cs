@@ -52,7 +52,7 @@ public class LevelTests
 		Host.Run(0.4f);
 		Assert.Equal(1, PlayerPrefs.GetInt("TimesDied"));
 		Assert.Equal(1, PlayerPrefs.GetInt("TimesDiedforAd"));
-		Assert.True(Play.Logged("scene loaded FatChickenPro_Level1"));
+		Assert.Equal(2, Host.log.FindAll(line => line.EndsWith(" scene loaded FatChickenPro_Level1")).Count);
 		Assert.True(Host.Find("Chicken").transform.position.x < 5);
 
 		Course.Level(1, "AutoRetry=0", "StartedGameFirstTime=1", "ClassicSelected=1", "SongOn=1");
