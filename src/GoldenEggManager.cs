@@ -91,25 +91,25 @@ public class GoldenEggManager : MonoBehaviour {
 			}
 		}
 		
-		// The flag is cleared before playing, so each pickup plays once; all three Instance
-		// getters must find an object or this throws.
-		if(GoldenEgg.Instance.play_sound)
+		// The flag is cleared before playing, so each pickup plays once; each egg is read through
+		// its own object, which is found whether or not it is active.
+		if(GoldenEgg1G.GetComponent<GoldenEgg>().play_sound)
 		{
-			GoldenEgg.Instance.play_sound = false;
+			GoldenEgg1G.GetComponent<GoldenEgg>().play_sound = false;
 			
 			audio.Play();
 		}
 		
-		if(GoldenEgg2.Instance.play_sound)
+		if(GoldenEgg2G.GetComponent<GoldenEgg2>().play_sound)
 		{
-			GoldenEgg2.Instance.play_sound = false;
+			GoldenEgg2G.GetComponent<GoldenEgg2>().play_sound = false;
 			
 			audio.Play();
 		}
 		
-		if(GoldenEgg3.Instance.play_sound)
+		if(GoldenEgg3G.GetComponent<GoldenEgg3>().play_sound)
 		{
-			GoldenEgg3.Instance.play_sound = false;
+			GoldenEgg3G.GetComponent<GoldenEgg3>().play_sound = false;
 			
 			audio.Play();
 		}

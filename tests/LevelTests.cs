@@ -177,6 +177,11 @@ public class LevelTests
 		Assert.False(Play.Shown("GoldenEgg"));
 		Assert.True(Play.Shown("GoldenEggManager/EggTaken1"));
 		Assert.True(Play.Shown("GoldenEgg2"));
+		// With the first egg gone, the next one still plays its pickup sound.
+		Course.Put("Chicken", 27, 0);
+		Host.Run(0.1f);
+		Assert.False(Play.Shown("GoldenEgg2"));
+		Assert.Equal(2, Host.log.FindAll(line => line.EndsWith(" GoldenEggManager: plays")).Count);
 	}
 
 	[Theory]
