@@ -161,14 +161,13 @@ public static partial class Scenes
 		skinMenu.transform.position = new Vector3(-27.48f, -0.023f, -1);
 		Wire(Button<ChangeSkin>(null, 10), skinMenu);
 		Wire(Button<ChangeSkinBack>(skinMenu.transform, -10), skinMenu);
+		Button<SelectClassicSkin>(skinMenu.transform, -10);
 		Button<SelectPrincessSkin>(skinMenu.transform, -10);
 		Button<SelectGentlemanSkin>(skinMenu.transform, -10);
 		Button<SelectRoostedSkin>(skinMenu.transform, -10);
 		Button<SelectWolfSkin>(skinMenu.transform, -10);
 		Button<SelectLizardSkin>(skinMenu.transform, -10);
 		Button<SelectRockSkin>(skinMenu.transform, -10);
-		// Last, so that its fallback at Start sees the skins that the others restored.
-		Button<SelectClassicSkin>(skinMenu.transform, -10);
 		Script<ChickenProfile>(skinMenu.transform);
 
 		GameObject achievements = Panel("Achievements", null, false);

@@ -55,10 +55,12 @@ public class BitePool : MonoBehaviour {
 		Vector3 temp = transform.position;
 		temp.y = Player.position.y;
 		transform.position = temp;
-		// One free projectile fires every frame while any projectile is inactive.
-		ActivateProyectiles();
-		// A new coroutine starts every frame; it only waits and affects nothing.
-		StartCoroutine(	WaitSeconds()	);
+		// One free projectile fires, then shot stays set for the 5 s that the coroutine waits.
+		if(!shot)
+		{
+			ActivateProyectiles();
+			StartCoroutine(	WaitSeconds()	);
+		}
 		
 	}
 	
@@ -80,7 +82,9 @@ public class BitePool : MonoBehaviour {
 	
 	IEnumerator WaitSeconds()
 	{
+		shot = true;
 		yield return new WaitForSeconds (5);
+		shot = false;
 
 	}
 }

@@ -146,35 +146,35 @@ public class BossWolfLife : MonoBehaviour {
 			explosion3.SetActive (false);
 			yield return new WaitForSeconds (0.1f);
 			explosion4.SetActive (true);
-			if (audio.isPlaying == true){
+			if (audio.isPlaying == false){
 				audio.Play();
 			}
 			yield return new WaitForSeconds (0.23f);
 			explosion4.SetActive (false);
 			yield return new WaitForSeconds (0.1f);
 			explosion1.SetActive (true);
-			if (audio.isPlaying == true){
+			if (audio.isPlaying == false){
 				audio.Play();
 			}
 			yield return new WaitForSeconds (0.23f);
 			explosion1.SetActive (false);
 			yield return new WaitForSeconds (0.1f);
 			explosion2.SetActive (true);
-			if (audio.isPlaying == true){
+			if (audio.isPlaying == false){
 				audio.Play();
 			}
 			yield return new WaitForSeconds (0.23f);
 			explosion2.SetActive (false);
 			yield return new WaitForSeconds (0.1f);
 			explosion3.SetActive (true);
-			if (audio.isPlaying == true){
+			if (audio.isPlaying == false){
 				audio.Play();
 			}
 			yield return new WaitForSeconds (0.23f);
 			explosion3.SetActive (false);
 			yield return new WaitForSeconds (0.1f);
 			explosion4.SetActive (true);
-			if (audio.isPlaying == true){
+			if (audio.isPlaying == false){
 				audio.Play();
 			}
 			yield return new WaitForSeconds (0.23f);

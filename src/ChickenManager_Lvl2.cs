@@ -205,9 +205,9 @@ public class ChickenManager_Lvl2 : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D other)
     {
-        // Any of these tags kills the chicken unless godMode is on.
+        // Any of these tags kills the chicken unless godMode is on or it is already dead.
         if (other.gameObject.tag == "Destroy" || other.gameObject.tag == "Lizard" || other.gameObject.tag == "Wolf" || other.gameObject.tag == "FlameOrb"){
-            if (!godMode){
+            if (!godMode && !this.dead){
                 animator.SetTrigger("Death");  //  Play the "die" animation.
             
                 this.dead = true;                   //  Mark the player as dead.
@@ -250,7 +250,7 @@ public class ChickenManager_Lvl2 : MonoBehaviour
 	 IEnumerator EndAnimation(){
 		
 		// Normal deaths wait 0.3 s; exact milestone counts of 50 and 250 wait 1 s instead.
-		if(Memory.Instance.TimesDied != 50 && Memory.Instance.TimesDiedforAd != 7 ){
+		if(Memory.Instance.TimesDied != 50 && Memory.Instance.TimesDied != 250 && Memory.Instance.TimesDiedforAd != 7 ){
 		
 			yield return new WaitForSeconds(.3f); // waits a little
 			if(autoRetry){

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Fireball pool that tracks the player's height and fires whenever a fireball is free.
+/// Fireball pool that tracks the player's height and fires a free fireball every 5 s.
 /// </summary>
 public class FireShooterPool : MonoBehaviour {
 	GameObject[] proyectiles;
@@ -44,10 +44,12 @@ public class FireShooterPool : MonoBehaviour {
 		Vector3 pos = transform.position;
 		pos.y = Player.position.y;
 		transform.position = pos;
-		// Fires every frame a slot is free, so the fire rate depends on the fireballs' lifetime
-		// and pool size.
-		ActivateProyectiles ();
-		StartCoroutine(WaitSeconds());
+		// Fires, then shot stays set for the 5 s that the coroutine waits, so fireballs come 5 s
+		// apart.
+		if (!shot) {
+			ActivateProyectiles ();
+			StartCoroutine(WaitSeconds());
+		}
 	}
 	private void ActivateProyectiles(){
 		for (int i = 0; i < numberOfProyectilesToCreate; i++) {
@@ -60,6 +62,8 @@ public class FireShooterPool : MonoBehaviour {
 		}
 	}
 	IEnumerator WaitSeconds() {
+		shot = true;
 		yield return new WaitForSeconds (5.0f);
+		shot = false;
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Pool of gravity attacks that activates one inactive instance whenever any is free.
+/// Pool of gravity attacks that activates one inactive instance every 5 s when any is free.
 /// </summary>
 public class GravityPool : MonoBehaviour {
 
@@ -41,11 +41,12 @@ public class GravityPool : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Runs every frame without a shot flag, so a free slot is filled on the next frame.
-		ActivateProyectiles();
-		// The coroutine only waits and returns; Update does not pause for it, so it does not slow
-		// spawning.
-		StartCoroutine(WaitSeconds());
+		// Fills a free slot, then shot stays set for the 5 s that the coroutine waits.
+		if(!shot)
+		{
+			ActivateProyectiles();
+			StartCoroutine(WaitSeconds());
+		}
 	}
 	
 	/// <summary>
@@ -66,6 +67,8 @@ public class GravityPool : MonoBehaviour {
 	
 	IEnumerator WaitSeconds()
 	{
+		shot = true;
 		yield return new WaitForSeconds(5);
+		shot = false;
 	}
 }

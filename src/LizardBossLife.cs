@@ -121,7 +121,9 @@ public class LizardBossLife : MonoBehaviour {
 
 		animator.SetTrigger("Attack");
 		
-		Tongue.SetActive(true);
+		if(!dead){
+			Tongue.SetActive(true);
+		}
 
 		yield return new WaitForSeconds(0.3f);
 
@@ -218,7 +220,7 @@ public class LizardBossLife : MonoBehaviour {
 			explosion3.SetActive(false);
 			yield return new WaitForSeconds(.10f);
 			explosion4.SetActive(true);
-			if(audio.isPlaying){
+			if(!audio.isPlaying){
 				audio.Play();
 			}
 			yield return new WaitForSeconds(.23f);
@@ -227,28 +229,28 @@ public class LizardBossLife : MonoBehaviour {
 			
 			
 			explosion1.SetActive(true);
-			if(audio.isPlaying){
+			if(!audio.isPlaying){
 				audio.Play();
 			}
 			yield return new WaitForSeconds(.23f);
 			explosion1.SetActive(false);
 			yield return new WaitForSeconds(.10f);
 			explosion2.SetActive(true);
-			if(audio.isPlaying){
+			if(!audio.isPlaying){
 				audio.Play();
 			}
 			yield return new WaitForSeconds(.23f);
 			explosion2.SetActive(false);
 			yield return new WaitForSeconds(.10f);
 			explosion3.SetActive(true);
-			if(audio.isPlaying){
+			if(!audio.isPlaying){
 				audio.Play();
 			}
 			yield return new WaitForSeconds(.23f);
 			explosion3.SetActive(false);
 			yield return new WaitForSeconds(.10f);
 			explosion4.SetActive(true);
-			if(audio.isPlaying){
+			if(!audio.isPlaying){
 				audio.Play();
 			}	
 			yield return new WaitForSeconds(.23f);

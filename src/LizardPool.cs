@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Pool of moving lizards that activates one inactive instance whenever any is free.
+/// Pool of moving lizards that activates one inactive instance every 5 s when any is free.
 /// </summary>
 public class LizardPool : MonoBehaviour {
 
@@ -41,12 +41,12 @@ public class LizardPool : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Runs every frame without a shot flag, so a lizard that turns inactive is reused on the
-		// next frame.
-		ActivateProyectiles();
-		// The coroutine only waits and returns; Update does not pause, so it does not throttle
-		// spawning.
-		StartCoroutine(WaitSeconds());
+		// Sends a free lizard, then shot stays set for the 5 s that the coroutine waits.
+		if(!shot)
+		{
+			ActivateProyectiles();
+			StartCoroutine(WaitSeconds());
+		}
 	}
 	
 	/// <summary>
@@ -67,6 +67,8 @@ public class LizardPool : MonoBehaviour {
 	
 	IEnumerator WaitSeconds()
 	{
+		shot = true;
 		yield return new WaitForSeconds(5);
+		shot = false;
 	}
 }

@@ -115,11 +115,10 @@ public class Memory : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Clears StartedGame and flushes on quit; saves from Update are otherwise written to disk only
-	/// when PlayerPrefs.Save is called.
+	/// Flushes on quit; saves from Update are otherwise written to disk only when PlayerPrefs.Save
+	/// is called.
 	/// </summary>
 	void OnApplicationQuit() {
-		PlayerPrefsX.SetBool ("StartedGame",false);
 		PlayerPrefs.Save ();
 	}
 	// Use this for initialization

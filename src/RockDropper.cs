@@ -6,6 +6,7 @@ public class RockDropper : MonoBehaviour {
     private GameObject[] rocks;
 	
 	public int numberOfProyectilesToCreate;
+	private bool dropping;
 	
 	 // Singleton
     private static RockDropper myInstance;
@@ -34,9 +35,11 @@ public class RockDropper : MonoBehaviour {
 
 
 	void Update () {
-		// A new coroutine starts each frame, so after the first 3 s one rock is tried every frame,
-		// not every 3 s.
-		StartCoroutine(ActivateRocks());
+		// One coroutine at a time, so a rock is tried every 3 s.
+		if(!dropping){
+			dropping = true;
+			StartCoroutine(ActivateRocks());
+		}
 	}
 	
 	void ActivateProyectiles(){
@@ -53,5 +56,6 @@ public class RockDropper : MonoBehaviour {
 	IEnumerator ActivateRocks(){
 		yield return new WaitForSeconds(3);
 		ActivateProyectiles();
+		dropping = false;
 	}
 }

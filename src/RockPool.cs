@@ -41,12 +41,12 @@ public class RockPool : MonoBehaviour {
 		Vector3 temp = transform.position;
 		temp.y = Player.position.y; //The key to make the attack aim at the Player
 		transform.position = temp;
-		// Tries to fire every frame; the active count is capped only by pool size, so spacing
-		// depends on each attack's lifetime.
-		ActivateProyectiles ();
-		// The coroutine waits on its own; Update does not wait for it, so it sets no delay between
-		// shots.
-		StartCoroutine (WaitSeconds ());
+		// Fires, then shot stays set for the 5 s that the coroutine waits, so attacks come 5 s
+		// apart.
+		if (!shot) {
+			ActivateProyectiles ();
+			StartCoroutine (WaitSeconds ());
+		}
 	}
 	
 	private void ActivateProyectiles(){
@@ -62,6 +62,8 @@ public class RockPool : MonoBehaviour {
 	}
 	
 	IEnumerator WaitSeconds(){
+		shot = true;
 		yield return new WaitForSeconds (5);
+		shot = false;
 	}
 }

@@ -32,9 +32,9 @@ public class SelectClassicSkin : MonoBehaviour {
 			{
 				selected = true;
 			}
-		// If no skin reports selected, classic becomes the selection, so there is never an empty
-		// choice.
-		if(!Instance.selected && !SelectGentlemanSkin.Instance.selected && !SelectPrincessSkin.Instance.selected && !SelectRoostedSkin.Instance.selected && !SelectWolfSkin.Instance.selected && !SelectLizardSkin.Instance.selected && !SelectRockSkin.Instance.selected)
+		// If no skin is saved as selected, classic becomes the selection, so there is never an empty
+		// choice. The keys are read, since the other buttons may not have restored their flags yet.
+		if(!PlayerPrefsX.GetBool("ClassicSelected") && !PlayerPrefsX.GetBool("GentlemanSelected") && !PlayerPrefsX.GetBool("PrincessSelected") && !PlayerPrefsX.GetBool("RoostedSelected") && !PlayerPrefsX.GetBool("WolfSelected") && !PlayerPrefsX.GetBool("LizardSelected") && !PlayerPrefsX.GetBool("RockSelected"))
 			{
 				selected = true;
 			}

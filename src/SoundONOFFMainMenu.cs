@@ -52,8 +52,8 @@ public class SoundONOFFMainMenu : MonoBehaviour
     		transform.localScale = new Vector3(0.8f, 0.8f, 1);
     		if(wtfbool == true)
     		{
-       			// A missing SongOn key counts as on here, so the first tap turns music off.
-       			if(PlayerPrefsX.GetBool("SongOn", true))
+       			// A missing SongOn key counts as off, as in Start, so the first tap turns music on.
+       			if(PlayerPrefsX.GetBool("SongOn"))
        			{
        	  				PlayerPrefsX.SetBool("SongOn", false);
        					On.SetActive(false);

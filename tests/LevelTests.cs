@@ -185,10 +185,10 @@ public class LevelTests
 	}
 
 	[Theory]
-	[InlineData(1, "BossWolfLife", "BitePool", "WolfUnlocked")]
-	[InlineData(2, "LizardBossLife", "RockPool", "LizardUnlocked")]
-	[InlineData(3, "FlameOrbBossLife", "FirePool", "RockUnlocked")]
-	public void TheBossFightsAndItsDeathCompletesTheLevel(int level, string boss, string attacks, string unlocked)
+	[InlineData(1, "BossWolfLife", "BitePool", "Wolf Attack", "WolfUnlocked")]
+	[InlineData(2, "LizardBossLife", "RockPool", "LizardAttack", "LizardUnlocked")]
+	[InlineData(3, "FlameOrbBossLife", "FirePool", "FireBall", "RockUnlocked")]
+	public void TheBossFightsAndItsDeathCompletesTheLevel(int level, string boss, string attacks, string attack, string unlocked)
 	{
 		Course.Level(level);
 		Course.Chicken.godMode = true;
@@ -199,6 +199,8 @@ public class LevelTests
 		Assert.True(Play.Shown(boss + "/" + attacks));
 		Host.Tap("TouchShot");
 		Course.Hover(1.2f);
+		// One attack, then 5 s before the next.
+		Assert.Single(Host.log.FindAll(line => line.EndsWith(" shown " + attack + "(Clone)")));
 		dynamic life = Host.Find(boss).GetComponent<MonoBehaviour>();
 		float max = life.maxLife, current = life.currentLife;
 		Assert.True(current < max);
@@ -263,6 +265,7 @@ public class LevelTests
 		Course.Put("Chicken", 34, 0);
 		Host.Run(0.05f);
 		Assert.False(Play.Shown("UnTriggerObject/Object"));
+		Assert.Single(Host.log.FindAll(line => line.EndsWith(" shown MovingLizard(Clone)")));
 		float rock = Host.Find("MovingRock_lvl2").transform.position.y;
 		Host.Run(5f);
 		Assert.False(Play.Shown("TriggerLizard"));
@@ -277,6 +280,7 @@ public class LevelTests
 		float drop = Host.Find("RockDrop(Clone)").transform.position.y;
 		Host.Run(0.2f);
 		Assert.True(Host.Find("RockDrop(Clone)").transform.position.y < drop);
+		Assert.Single(Host.log.FindAll(line => line.EndsWith(" shown RockDrop(Clone)")));
 	}
 
 	[Fact]

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -148,9 +149,12 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ExitAsksAndYesQuitsSavingStartedGameAsZero()
+	public void ExitAsksAndYesQuitsKeepingTheMusicSettingForTheNextLaunch()
 	{
 		Play.Start("MainMenu");
+		Host.Tap("Options");
+		Host.Tap("SoundONOFFMainMenu");
+		Host.Tap("OptionsMenuBack");
 		Host.Tap("ExitGame");
 		Assert.True(Play.Shown("WannaExit"));
 		Host.Tap("NoExitGame");
@@ -159,7 +163,8 @@ public class MenuTests
 		Host.Tap("ExitGame");
 		Host.Tap("YesExitGame");
 		Assert.True(Host.quit);
-		Assert.True(Play.Saved("StartedGame=0"));
+		Play.Start("MainMenu", File.ReadAllLines(Play.file));
+		Assert.False(PlayerPrefsX.GetBool("SongOn"));
 	}
 
 	[Fact]
@@ -221,13 +226,13 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void TheMusicToggleTakesAMissingSongOnAsOn()
+	public void TheMusicToggleTakesAMissingSongOnAsOff()
 	{
 		Play.Start("MainMenu", "StartedGame=1");
 		Assert.False(PlayerPrefs.HasKey("SongOn"));
 		Host.Tap("Options");
 		Host.Tap("SoundONOFFMainMenu");
-		Assert.True(PlayerPrefs.HasKey("SongOn"));
-		Assert.False(PlayerPrefsX.GetBool("SongOn"));
+		Assert.True(PlayerPrefsX.GetBool("SongOn"));
+		Assert.True(Play.Shown("SoundONOFFMainMenu/On"));
 	}
 }
