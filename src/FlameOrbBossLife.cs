@@ -105,7 +105,7 @@ public class FlameOrbBossLife : MonoBehaviour {
 	/// <summary>
 	/// After the explosions, flags level 3 complete and hides the boss.
 	/// </summary>
-	IEnumerator WolfDead() {
+	IEnumerator FlameOrbDead() {
 		yield return new WaitForSeconds (0.2f);
 		if (DeadAnim == true) {
 			Level3Manager.Instance.levelComplete = true;
@@ -174,7 +174,7 @@ public class FlameOrbBossLife : MonoBehaviour {
 			explosion4.SetActive (false);
 			yield return new WaitForSeconds (0.1f);
 			DeadAnim = true;
-			StartCoroutine(WolfDead());
+			StartCoroutine(FlameOrbDead());
 		}
 	}
 }

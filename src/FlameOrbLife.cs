@@ -44,7 +44,7 @@ public class FlameOrbLife : MonoBehaviour {
 		if(life <= 0 && !dead)
 		{
 			dead = true;
-			StartCoroutine(WolfDead());
+			StartCoroutine(FlameOrbDead());
 		}
 	}
 	
@@ -119,7 +119,7 @@ public class FlameOrbLife : MonoBehaviour {
 		}
 	}
 	
-	IEnumerator WolfDead()
+	IEnumerator FlameOrbDead()
 	{
 		if(!audio.isPlaying)	
 			audio.Play();

@@ -182,7 +182,7 @@ public class LizardBossLife : MonoBehaviour {
 	  /// <summary>
 	  /// Completes the level 0.2 s after the death animation finishes.
 	  /// </summary>
-	  IEnumerator WolfDead (){
+	  IEnumerator LizardDead (){
 		yield return new WaitForSeconds(0.2f);
 		if(DeadAnim){
 			Level2Manager.Instance.levelComplete = true;
@@ -258,7 +258,7 @@ public class LizardBossLife : MonoBehaviour {
 			yield return new WaitForSeconds(.10f);
 			
 			DeadAnim = true;
-			StartCoroutine(WolfDead());		
+			StartCoroutine(LizardDead());		
 			
 		}
 	}
